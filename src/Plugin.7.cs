@@ -50,7 +50,7 @@ namespace CardLoaderMod
             // wrong at compile time, so keep the order of the name, display name, attack and
             // health. artApp is built but never passed, so the PixelView appearance has no effect
             // on this card.
-            NewCard.Add("Hunter", "Hunter", 2, 3, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "The hunter, I remember him well...", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Hunter", "Hunter", 2, 3, specialMeta, CardComplexity.Simple, CardTemple.Nature, "The hunter, I remember him well...", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
         
@@ -82,7 +82,7 @@ namespace CardLoaderMod
             List<Texture> logoList = new List<Texture> { artwork2 };
 
             cardCount = cardCount + 1;
-            NewCard.Add("Experiment", "Experiment", 1, 1, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "Looks like the doctor tried people", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Experiment", "Experiment", 1, 1, specialMeta, CardComplexity.Simple, CardTemple.Nature, "Looks like the doctor tried people", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
         
@@ -112,7 +112,7 @@ namespace CardLoaderMod
             List<Texture> logoList = new List<Texture> { artwork2 };
 
             cardCount = cardCount + 1;
-            NewCard.Add("Explorer", "Explorer", 3, 4, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "An experienced explorer", false, 3, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Explorer", "Explorer", 3, 4, specialMeta, CardComplexity.Simple, CardTemple.Nature, "An experienced explorer", false, 3, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
         
@@ -142,7 +142,7 @@ namespace CardLoaderMod
             List<Texture> logoList = new List<Texture> { artwork2 };
 
             cardCount = cardCount + 1;
-            NewCard.Add("Fisherman", "Fisherman", 3, 2, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "A lonesome fisherman", false, 3, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Fisherman", "Fisherman", 3, 2, specialMeta, CardComplexity.Simple, CardTemple.Nature, "A lonesome fisherman", false, 3, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
         
@@ -176,7 +176,7 @@ namespace CardLoaderMod
             // AddAngryCaveman exactly; the 2 is the turn count passed to EvolveIdentifier. If the
             // target name changes in only one place, the evolution points at a card that does not
             // exist.
-            NewCard.Add("Caveman", "Caveman", 1, 2, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "Ooga Booga Unga Bunga", false, 1, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList, new EvolveIdentifier("AngryCaveman", 2));
+            NewCard.Add("Caveman", "Caveman", 1, 2, specialMeta, CardComplexity.Simple, CardTemple.Nature, "Ooga Booga Unga Bunga", false, 1, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList, new EvolveIdentifier("AngryCaveman", 2));
             
         }
         
@@ -212,7 +212,7 @@ namespace CardLoaderMod
             cardCount = cardCount + 1;
             // The display name differs from the internal name; only the internal name
             // "AngryCaveman" is what the evolve identifier looks up.
-            NewCard.Add("AngryCaveman", "Angry Caveman", 4, 4, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "Ooga Booga Unga Bung- Oh whatever, you get the point...", false, 3, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("AngryCaveman", "Angry Caveman", 4, 4, specialMeta, CardComplexity.Simple, CardTemple.Nature, "Ooga Booga Unga Bung- Oh whatever, you get the point...", false, 3, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
         
@@ -244,7 +244,7 @@ namespace CardLoaderMod
             cardCount = cardCount + 1;
             // Native shares Submerge with Infected; both lists pass straight to the abilities
             // slot, which follows the traits slot and one further null.
-            NewCard.Add("Native", "Native", 1, 3, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "A wandering native, abandoned by their tribe", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Native", "Native", 1, 3, specialMeta, CardComplexity.Simple, CardTemple.Nature, "A wandering native, abandoned by their tribe", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
 
@@ -283,7 +283,7 @@ namespace CardLoaderMod
             cardCount = cardCount + 1;
             // Here the blood cost is 0 and the next integer is 2, so this card is paid for in the
             // second cost type rather than blood. Attack and health are 1/1.
-            NewCard.Add("Infected", "Infected", 1, 1, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "A sickly wanderer, contaminated by the cold marshes", false, 0, 2, 0, null, SpecialStatIcon.None, null, infectedTrait, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Infected", "Infected", 1, 1, specialMeta, CardComplexity.Simple, CardTemple.Nature, "A sickly wanderer, contaminated by the cold marshes", false, 0, 2, 0, null, SpecialStatIcon.None, null, infectedTrait, null, hunterAbilities1, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
 
@@ -315,7 +315,7 @@ namespace CardLoaderMod
             cardCount = cardCount + 1;
             // Like Infected this card costs 0 blood and 6 in the second cost type, making it the
             // most expensive card of the set by that measure.
-            NewCard.Add("Bezerker", "Bezerker", 4, 3, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "A bezerker", false, 0, 6, 0, null, SpecialStatIcon.None, null, null, null, bezerkerAbilities, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Bezerker", "Bezerker", 4, 3, specialMeta, CardComplexity.Simple, CardTemple.Nature, "A bezerker", false, 0, 6, 0, null, SpecialStatIcon.None, null, null, null, bezerkerAbilities, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
 
@@ -328,7 +328,7 @@ namespace CardLoaderMod
             };
 			List<Ability> derangedAbilities = new List<Ability>()
 			{
-				Ability.DeathTouch, Ability.Tutor
+				Ability.Deathtouch, Ability.Tutor
 			};
             List<CardAppearanceBehaviour.Appearance> artApp = new List<CardAppearanceBehaviour.Appearance>()
             {
@@ -345,7 +345,7 @@ namespace CardLoaderMod
             List<Texture> logoList = new List<Texture> { artwork2 };
 
             cardCount = cardCount + 1;
-            NewCard.Add("Deranged", "Deranged", 1, 3, specialMeta, CardComplexity.Simple, APIPlugin.CardTemple.Nature, "A deranged psychopath", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, derangedAbilities, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
+            NewCard.Add("Deranged", "Deranged", 1, 3, specialMeta, CardComplexity.Simple, CardTemple.Nature, "A deranged psychopath", false, 2, 0, 0, null, SpecialStatIcon.None, null, null, null, derangedAbilities, null, null, null, null, null, null, false, false, null, artwork1, null, null, null, null, null, logoList);
             
         }
 

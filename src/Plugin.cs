@@ -496,5 +496,83 @@ namespace CardLoaderMod
             cardCount += 1;
             NewCard.Add("Archer", "Archer", 1, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "A sharp-shooting archer", bonesCost: 3, abilities: abilities, defaultTex: art, decals: emissions);
         }
+
+        private void Child()
+        {
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>
+            {
+                CardMetaCategory.ChoiceNode,
+                CardMetaCategory.TraderOffer
+            };
+
+            List<Ability> abilities = new List<Ability>();
+
+            byte[] file = System.IO.File.ReadAllBytes(Path.Combine(this.Info.Location.Replace("LogicExpansion.dll", ""), "Artwork/Child.png"));
+            Texture2D art = new Texture2D(2,2);
+            art.LoadImage(file);
+
+            //Remove this if using own card backing
+            byte[] file2 = System.IO.File.ReadAllBytes(Path.Combine(this.Info.Location.Replace("LogicExpansion.dll", ""), "Artwork/LogicLogo.png"));
+            Texture2D logo = new Texture2D(2,2);
+            logo.LoadImage(file2);
+
+            List<Texture> emissions = new List<Texture>();
+            emissions.Add(logo);
+
+            cardCount += 1;
+            NewCard.Add("Child", "Child", 1, 1, metaCategories, CardComplexity.Simple, CardTemple.Nature, "A lost child", bloodCost: 1, abilities: abilities, defaultTex: art, decals: emissions);
+        }
+
+        private void Tent()
+        {
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>
+            {
+                CardMetaCategory.ChoiceNode,
+                CardMetaCategory.TraderOffer
+            };
+
+            List<Ability> abilities = new List<Ability>();
+
+            byte[] file = System.IO.File.ReadAllBytes(Path.Combine(this.Info.Location.Replace("LogicExpansion.dll", ""), "Artwork/Tent.png"));
+            Texture2D art = new Texture2D(2,2);
+            art.LoadImage(file);
+
+            //Remove this if using own card backing
+            byte[] file2 = System.IO.File.ReadAllBytes(Path.Combine(this.Info.Location.Replace("LogicExpansion.dll", ""), "Artwork/LogicLogo.png"));
+            Texture2D logo = new Texture2D(2,2);
+            logo.LoadImage(file2);
+
+            List<Texture> emissions = new List<Texture>();
+            emissions.Add(logo);
+
+            cardCount += 1;
+            NewCard.Add("Tent", "Tent", 0, 3, metaCategories, CardComplexity.Simple, CardTemple.Nature, "A worn tent", bonesCost: 2, abilities: abilities, defaultTex: art, decals: emissions);
+        }
+
+        private void Orphan()
+        {
+            List<CardMetaCategory> metaCategories = new List<CardMetaCategory>
+            {
+                CardMetaCategory.ChoiceNode,
+                CardMetaCategory.TraderOffer
+            };
+
+            List<Ability> abilities = new List<Ability>();
+
+            byte[] file = System.IO.File.ReadAllBytes(Path.Combine(this.Info.Location.Replace("LogicExpansion.dll", ""), "Artwork/Orphan.png"));
+            Texture2D art = new Texture2D(2,2);
+            art.LoadImage(file);
+
+            //Remove this if using own card backing
+            byte[] file2 = System.IO.File.ReadAllBytes(Path.Combine(this.Info.Location.Replace("LogicExpansion.dll", ""), "Artwork/LogicLogo.png"));
+            Texture2D logo = new Texture2D(2,2);
+            logo.LoadImage(file2);
+
+            List<Texture> emissions = new List<Texture>();
+            emissions.Add(logo);
+
+            cardCount += 1;
+            NewCard.Add("Orphan", "Orphan", 1, 2, metaCategories, CardComplexity.Simple, CardTemple.Nature, "A lonely orphan", bloodCost: 1, abilities: abilities, defaultTex: art, decals: emissions);
+        }
     }
 }
