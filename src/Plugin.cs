@@ -78,6 +78,7 @@ namespace CardLoaderMod
 
             CreateEraser();
             CreateBone();
+            CreateProgram();
 
             
             // Each flag below is a property whose getter calls Config.Bind. BepInEx hands back the
