@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
 using APIPlugin;
+using BepInEx;
+using CardLoaderMod;
 using Xunit;
 
 // The API's lists are static, so the tests run one at a time.
@@ -13,7 +16,9 @@ namespace LogicExpansion.Tests
     /// </summary>
     internal static class Start
     {
-        public const string PluginSection = "[Logic Card Expansion]";
+        private static readonly BepInPlugin PluginAttribute = typeof(Plugin).GetCustomAttribute<BepInPlugin>();
+
+        public static readonly string PluginSection = $"[{PluginAttribute.Name}]";
 
         public static readonly string[] Packs = { "Default", "Army", "Fantasy", "Medieval", "Primitive", "SciFi", "WildWest", "Diseased" };
 
@@ -29,7 +34,7 @@ namespace LogicExpansion.Tests
 
         public static string CfgPath(string folder)
         {
-            return Path.Combine(folder, "modauthor.inscryption.logicexpansion.cfg");
+            return Path.Combine(folder, PluginAttribute.GUID + ".cfg");
         }
 
         /// <summary>
