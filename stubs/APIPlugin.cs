@@ -76,7 +76,7 @@ namespace APIPlugin
             }
         }
 
-        private static CardInfo Find(string name)
+        internal static CardInfo Find(string name)
         {
             return cards.Find(card => card.name == name);
         }

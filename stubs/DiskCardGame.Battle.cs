@@ -29,7 +29,7 @@ namespace DiskCardGame
         /// </summary>
         public static CardInfo GetCardByName(string name)
         {
-            return (CardInfo)NewCard.cards.Find(card => card.name == name).Clone();
+            return (CardInfo)NewCard.Find(name).Clone();
         }
     }
 
