@@ -273,7 +273,8 @@ namespace CardLoaderMod
             List<Ability> list = new List<Ability>
             {
                 Ability.DebuffEnemy,
-                Ability.Sniper
+                Ability.Sniper,
+                Ability.TailOnHit
             };
 
             List<CardAppearanceBehaviour.Appearance> list2 = new List<CardAppearanceBehaviour.Appearance>

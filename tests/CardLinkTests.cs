@@ -22,6 +22,9 @@ namespace LogicExpansion.Tests
             Assert.Equal(2, Card("Caveman").evolveParams.turnsToEvolve);
             Assert.Same(Card("Summoned"), Card("Summoner").iceCubeParams.creatureWithin);
             Assert.Same(Card("Parrot"), Card("Pirate").tailParams.tail);
+            // A tail is only left behind by the TailOnHit sigil.
+            Assert.Same(Card("Decoy"), Card("Escapee").tailParams.tail);
+            Assert.Contains(Ability.TailOnHit, Card("Escapee").abilities);
         }
 
         [Fact]
