@@ -242,7 +242,7 @@ namespace CardLoaderMod
             cardCount++;
             NewCard.Add("Bandit", "Bandit", 1, 2,
                 newValue, CardComplexity.Simple,
-                CardTemple.Nature, "A towering giant",
+                CardTemple.Nature, "A lawless bandit",
                 false, 2, 0, 0, null,
                 SpecialStatIcon.None, null, null,null,
                 abilities, null, 
